@@ -25,10 +25,10 @@ namespace ConsoleApplication7
 
 
 
-            test aaa = PolicyInjection.Create<test>();
+            test proxy = PolicyInjection.Create<test>();
 
             Console.WriteLine("Call test.methodA()");
-            aaa.methodA();
+            proxy.methodA();
             Console.WriteLine("Call test.methodA() done.");
 
 
